@@ -27,8 +27,23 @@ namespace DNTB控件配置工具
 
         // Main函数调用的各个子函数从下面开始
 
+        /*************************************************************************
+        * 函数 ReadValue（主函数调用）
+        * 功能 读取配置文件中某个配置项的值
+        * 输入 配置文件的路径，配置项的名称
+        * 输出 string配置项的值，文件中没有该配置项时返回""
+        *************************************************************************/
         public static string ReadValue(string m_sFile, string m_sKey)
         {
+            XmlDocument doc = new XmlDocument();
+            // 与SaveUpload相同，不读取外部DTD和实体；文件无法读取或解析时异常抛给调用者
+            doc.XmlResolver = null;
+            doc.Load(m_sFile);
+            foreach (XmlNode nKey in doc.SelectNodes("configuration/*"))
+            {
+                if (nKey.Name == m_sKey)
+                    return nKey.InnerText;
+            }
             return "";
         }
 
