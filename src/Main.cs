@@ -1749,11 +1749,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("autoname");
                 if (autoNameAllow.Checked == true)
                 {
-                    nCon.InnerText = "true";
+                    nlistN.InnerText = "true";
                 }
                 else if (autoNameUnallow.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -1775,11 +1775,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("allowUpload");
                 if (allowUploadY.Checked == true)
                 {
-                    nCon.InnerText = "true";
+                    nlistN.InnerText = "true";
                 }
                 else if (allowUploadN.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -1803,11 +1803,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("watermarkOption");
                 if (WaterMarkOpen.Checked == true)
                 {
-                    nCon.InnerText = "on";
+                    nlistN.InnerText = "on";
                 }
                 else if (WaterMarkClose.Checked == true)
                 {
-                    nCon.InnerText = "off";
+                    nlistN.InnerText = "off";
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -1829,11 +1829,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("watermark");
                 if (wordWaterMarkY.Checked == true)
                 {
-                    nCon.InnerText = "true";
+                    nlistN.InnerText = "true";
                 }
                 else if (wordWaterMarkN.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -1859,11 +1859,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("watermarkName");
                 if (crWordCopyN.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 else if (crWordCopyY.Checked == true)
                 {
-                    nCon.InnerText = wordcopyName.Text;
+                    nlistN.InnerText = wordcopyName.Text;
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -1898,11 +1898,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("watermarkImages");
                 if (imgWaterMarkY.Checked == true)
                 {
-                    nCon.InnerText = "true";
+                    nlistN.InnerText = "true";
                 }
                 else if (imgWaterMarkN.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -1924,11 +1924,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("watermarkImagesName");
                 if (imgCopyN.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 else if (imgCopyY.Checked == true)
                 {
-                    nCon.InnerText = imgCopyName.Text;
+                    nlistN.InnerText = imgCopyName.Text;
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -1962,11 +1962,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("smallImages");
                 if (thnumbnailY.Checked == true)
                 {
-                    nCon.InnerText = "true";
+                    nlistN.InnerText = "true";
                 }
                 else if (thumbnailN.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -1988,11 +1988,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("smallImagesName");
                 if (thumbnailCopyN.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 else if (thumbnailCopyY.Checked == true)
                 {
-                    nCon.InnerText = thumbnailCopyName.Text;
+                    nlistN.InnerText = thumbnailCopyName.Text;
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -2024,19 +2024,19 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("smallImagesType");
                 if (thumbnailType.SelectedIndex == 0)
                 {
-                    nCon.InnerText = "HW";
+                    nlistN.InnerText = "HW";
                 }
                 else if (thumbnailType.SelectedIndex == 1)
                 {
-                    nCon.InnerText = "W";
+                    nlistN.InnerText = "W";
                 }
                 else if (thumbnailType.SelectedIndex == 2)
                 {
-                    nCon.InnerText = "H";
+                    nlistN.InnerText = "H";
                 }
                 else if (thumbnailType.SelectedIndex == 3)
                 {
-                    nCon.InnerText = "Cut";
+                    nlistN.InnerText = "Cut";
                 }
 
                 nCon.AppendChild(nlistN);
@@ -2084,11 +2084,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("delete");
                 if (delFileY.Checked == true)
                 {
-                    nCon.InnerText = "true";
+                    nlistN.InnerText = "true";
                 }
                 else if (delFileN.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -2111,11 +2111,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("edit");
                 if (renameFileY.Checked == true)
                 {
-                    nCon.InnerText = "true";
+                    nlistN.InnerText = "true";
                 }
                 else if (renameFileN.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 nCon.AppendChild(nlistN);
             }
@@ -2137,11 +2137,11 @@ namespace DNTB控件配置工具
                 nlistN = doc.CreateElement("fileListBox");
                 if (showListY.Checked == true)
                 {
-                    nCon.InnerText = "true";
+                    nlistN.InnerText = "true";
                 }
                 else if (showListN.Checked == true)
                 {
-                    nCon.InnerText = "false";
+                    nlistN.InnerText = "false";
                 }
                 nCon.AppendChild(nlistN);
             }
