@@ -28,14 +28,17 @@ namespace DNTB控件配置工具.Tests
             Assert.Equal(type, create.GetFileType());
             string file = Path.Combine(dir, "default.config");
             Assert.True(File.Exists(file));
-            Main main = Reach.Bound(create.GetFilePath());
+            Main main = new Main();
             Assert.Equal(kind == 3, main.CheckUpload(file));
+            main.Dispose();
             if (kind == 3)
             {
+                // Only the upload kind is bound into the panel, as create_Onclick does.
+                main = Reach.Bound(create.GetFilePath());
                 Assert.Equal("20480", Reach.Field<TextBox>(main, "dirMaxSize").Text);
                 Assert.Equal("DNTB配置工具", main.Text);
+                main.Dispose();
             }
-            main.Dispose();
         }
 
         [Fact]
