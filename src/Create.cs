@@ -67,9 +67,9 @@ namespace DNTB控件配置工具
                     // Fewer than three characters cannot hold a drive root such as "C:\".
                     if (this.CPath.Text.Length >= 3)            //检查路径是否是本地磁盘的根目录
                     {
-                        // For "D:\conf\x" this gives "D:\", the same form DriveInfo.ToString()
-                        // returns for a drive.
-                        m_DriveName = this.CPath.Text.Substring(0, 3);
+                        // For "D:\conf\x" or "d:\conf\x" this gives "D:\", the same form
+                        // DriveInfo.ToString() returns for a drive.
+                        m_DriveName = this.CPath.Text.Substring(0, 3).ToUpper();
 
                         DriveInfo[] DriveNames = DriveInfo.GetDrives();
 

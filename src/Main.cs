@@ -1191,14 +1191,15 @@ namespace DNTB控件配置工具
             {
                 if (mCreate.GetFileType() == "upload")
                 {
+                    // As in OpenFile_Click, the file being edited is closed first.
+                    Close_Click(sender, e);
                     m_sSaveFileName = mCreate.GetFilePath();
                     m_sSaveType = "create";
                     UploadPanel.Visible = true;
 
                     // Setting Checked from code raises CheckedChanged but not Click, so the Click
                     // handlers that show the prefix panels do not run during binding. All three
-                    // panels start hidden, and UpBinder shows only the text watermark one when a
-                    // prefix is present.
+                    // panels start hidden, and UpBinder shows each one whose copy has a prefix.
                     wordCopyNamePanel.Visible = false;
                     imgCopyNamePanel.Visible = false;
                     thumbnailCopyNamePanel.Visible = false;
@@ -1264,6 +1265,8 @@ namespace DNTB控件配置工具
             System.Windows.Forms.OpenFileDialog fOpenFile = this.openFile;
             if (fOpenFile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
+                // The file being edited is closed first, with Close_Click's prompt to save it.
+                Close_Click(sender, e);
                 m_sSaveFileName = fOpenFile.FileName;
                 m_sSaveType = "open";
                 // A file missing any expected setting is refused, the panel is hidden, and an
@@ -1280,14 +1283,28 @@ namespace DNTB控件配置工具
                     m_sBinder = true;
                     // This binding block matches create_Onclick: the flag hides the "*" while the
                     // form is filled, and m_sEdit is reset because binding itself marks the form
-                    // as edited.
-                    UpBinder(m_sSaveFileName);
+                    // as edited. A setting that UpBinder can't read, such as "1" for a
+                    // true/false one, refuses the file as a missing setting does.
+                    try
+                    {
+                        UpBinder(m_sSaveFileName);
+                    }
+                    catch (System.FormatException)
+                    {
+                        UploadPanel.Visible = false;
+                        m_sSaveFileName = "";
+                        System.Windows.Forms.MessageBox.Show("打开失败！\n文件非上传配置文件",
+                            "错误",
+                            System.Windows.Forms.MessageBoxButtons.OK,
+                            System.Windows.Forms.MessageBoxIcon.Error);
+                    }
                     m_sBinder = false;
                     m_sEdit = false;
                 }
                 else
                 {
                     UploadPanel.Visible = false;
+                    m_sSaveFileName = "";
                     System.Windows.Forms.MessageBox.Show("打开失败！\n文件非上传配置文件",
                         "错误",
                         System.Windows.Forms.MessageBoxButtons.OK,
@@ -1312,13 +1329,14 @@ namespace DNTB控件配置工具
         private void savaas_Click(object sender, System.EventArgs e)
         {
             // Save As needs an opened or created file as its base document, because SaveUpload
-            // reads from m_sSaveFileName.
+            // reads from m_sSaveFileName. The file saved to then becomes the one that Save writes.
             if (m_sSaveFileName.Trim() != "")
             {
                 System.Windows.Forms.SaveFileDialog fSaveFile = this.saveFile;
                 if (fSaveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK && fSaveFile.FileName.Trim() != "")
                 {
                     SaveUpload(m_sSaveFileName, fSaveFile.FileName);
+                    m_sSaveFileName = fSaveFile.FileName;
                     m_sEdit = false;
                     this.Text = "DNTB配置工具";
                 }
@@ -1409,7 +1427,8 @@ namespace DNTB控件配置工具
 
         /// <summary>
         /// Unlike Main_Closed, the window stays open and only the settings panel is hidden. The
-        /// save target is always picked in the Save dialog, never written straight back.
+        /// save target is always picked in the Save dialog, never written straight back. Afterwards
+        /// no file is open, so Save writes nothing and the edit mark is gone.
         /// </summary>
         private void Close_Click(object sender, System.EventArgs e)
         {
@@ -1431,6 +1450,9 @@ namespace DNTB控件配置工具
                 }
             }
             UploadPanel.Visible = false;
+            m_sSaveFileName = "";
+            m_sEdit = false;
+            this.Text = "DNTB配置工具";
         }
 
 
@@ -1438,7 +1460,7 @@ namespace DNTB控件配置工具
 
         /// <summary>
         /// Appends "*" to the title to mark unsaved changes, but not while UpBinder is filling the
-        /// form. Only the save handlers restore the plain title.
+        /// form. Only the save and close handlers restore the plain title.
         /// </summary>
         public void SetFormTitle()
         {
@@ -1449,17 +1471,25 @@ namespace DNTB控件配置工具
         /// <summary>
         /// Returns true only when the first table that DataSet.ReadXml infers from the file has a
         /// column for every one of the 23 settings. A file missing any one of them is rejected even
-        /// if all the others are present. Row values are not examined.
+        /// if all the others are present, and so is a file that is not well-formed XML or from
+        /// which no table is inferred. Row values are not examined.
         /// </summary>
         public bool CheckUpload(string upFile)
         {
             bool Check = true;
             System.Data.DataSet myds = new System.Data.DataSet();
-            // ReadXml throws on malformed XML, and Tables[0] throws when no table is inferred.
-            // These exceptions propagate to the caller.
-            myds.ReadXml(upFile);
+            try
+            {
+                myds.ReadXml(upFile);
+            }
+            catch
+            {
+                myds.Dispose();
+                return false;
+            }
 
-            if (myds.Tables[0].Columns["maxAllUploadSize"] == null ||
+            if (myds.Tables.Count == 0 ||
+                myds.Tables[0].Columns["maxAllUploadSize"] == null ||
                 myds.Tables[0].Columns["maxSingleUploadSize"] == null ||
                 myds.Tables[0].Columns["autoname"] == null ||
                 myds.Tables[0].Columns["allowUpload"] == null ||
@@ -1592,6 +1622,7 @@ namespace DNTB控件配置工具
                 else
                 {
                     imgCopyY.Checked = true;
+                    imgCopyNamePanel.Visible = true;
                     imgCopyName.Text = myds.Tables[ 0 ].Rows[ 0 ][ "watermarkImagesName" ].ToString();
                 }
             }
@@ -1619,6 +1650,7 @@ namespace DNTB控件配置工具
                 else
                 {
                     thumbnailCopyY.Checked = true;
+                    thumbnailCopyNamePanel.Visible = true;
                     thumbnailCopyName.Text = myds.Tables[ 0 ].Rows[ 0 ][ "smallImagesName" ].ToString();
                 }
             }

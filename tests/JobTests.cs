@@ -67,6 +67,12 @@ namespace DNTB控件配置工具.Tests
             string lacking = Reach.UploadFile();
             File.WriteAllText(lacking, File.ReadAllText(lacking).Replace("<smallImagesH>150</smallImagesH>", ""));
             Assert.False(main.CheckUpload(lacking));
+
+            // Files that can't be read as a table are refused too, not thrown on.
+            File.WriteAllText(lacking, "<configuration><maxAllUploadSize>1");
+            Assert.False(main.CheckUpload(lacking));
+            File.WriteAllText(lacking, "<configuration/>");
+            Assert.False(main.CheckUpload(lacking));
             main.Dispose();
         }
 
