@@ -1271,7 +1271,8 @@ namespace DNTB控件配置工具
                 m_sSaveType = "open";
                 // A file missing any expected setting is refused, the panel is hidden, and an
                 // error is shown.
-                if ( CheckUpload( m_sSaveFileName ) == true )
+                bool bOpened = CheckUpload( m_sSaveFileName );
+                if ( bOpened == true )
                 {
                     UploadPanel.Visible = true;
 
@@ -1291,17 +1292,12 @@ namespace DNTB控件配置工具
                     }
                     catch (System.FormatException)
                     {
-                        UploadPanel.Visible = false;
-                        m_sSaveFileName = "";
-                        System.Windows.Forms.MessageBox.Show("打开失败！\n文件非上传配置文件",
-                            "错误",
-                            System.Windows.Forms.MessageBoxButtons.OK,
-                            System.Windows.Forms.MessageBoxIcon.Error);
+                        bOpened = false;
                     }
                     m_sBinder = false;
                     m_sEdit = false;
                 }
-                else
+                if ( bOpened == false )
                 {
                     UploadPanel.Visible = false;
                     m_sSaveFileName = "";
