@@ -130,11 +130,11 @@ namespace DNTB控件配置工具
         /// <summary>
         /// True while the form holds changes that have not been saved.
         /// </summary>
-        public bool m_sEdit = false;
+        public bool m_bEdit = false;
         /// <summary>
         /// True only while UpBinder runs, so that SetFormTitle leaves the title alone.
         /// </summary>
-        public bool m_sBinder = false;
+        public bool m_bBinder = false;
 
         public Main()
         {
@@ -1152,7 +1152,7 @@ namespace DNTB控件配置工具
         /// </summary>
         private void Main_Closed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
-            if (m_sEdit == true)
+            if (m_bEdit == true)
             {
                 if (System.Windows.Forms.MessageBox.Show("文件已经修改，是否要保存！",
                                 "关闭对话框",
@@ -1203,14 +1203,14 @@ namespace DNTB控件配置工具
                     wordCopyNamePanel.Visible = false;
                     imgCopyNamePanel.Visible = false;
                     thumbnailCopyNamePanel.Visible = false;
-                    m_sBinder = true;
+                    m_bBinder = true;
                     // UpBinder sets Checked and Text on many controls, and each change fires a
-                    // change handler. m_sBinder stays true across the call so SetFormTitle adds no
-                    // "*". m_sEdit is cleared afterwards because those handlers still set it
+                    // change handler. m_bBinder stays true across the call so SetFormTitle adds no
+                    // "*". m_bEdit is cleared afterwards because those handlers still set it
                     // during binding.
                     UpBinder(m_sSaveFileName);
-                    m_sBinder = false;
-                    m_sEdit = false;
+                    m_bBinder = false;
+                    m_bEdit = false;
                 }
                 else
                     System.Windows.Forms.MessageBox.Show("菜单配置功能暂时还未完成，敬请观注！");
@@ -1281,9 +1281,9 @@ namespace DNTB控件配置工具
                     wordCopyNamePanel.Visible = false;
                     imgCopyNamePanel.Visible = false;
                     thumbnailCopyNamePanel.Visible = false;
-                    m_sBinder = true;
+                    m_bBinder = true;
                     // This binding block matches create_Onclick: the flag hides the "*" while the
-                    // form is filled, and m_sEdit is reset because binding itself marks the form
+                    // form is filled, and m_bEdit is reset because binding itself marks the form
                     // as edited. A setting that UpBinder can't read, such as "1" for a
                     // true/false one, refuses the file as a missing setting does.
                     try
@@ -1294,8 +1294,8 @@ namespace DNTB控件配置工具
                     {
                         bOpened = false;
                     }
-                    m_sBinder = false;
-                    m_sEdit = false;
+                    m_bBinder = false;
+                    m_bEdit = false;
                 }
                 if ( bOpened == false )
                 {
@@ -1316,7 +1316,7 @@ namespace DNTB控件配置工具
             if (m_sSaveFileName.Trim() != "")
             {
                 SaveUpload(m_sSaveFileName, m_sSaveFileName);
-                m_sEdit = false;
+                m_bEdit = false;
                 // Removes the "*" that SetFormTitle added.
                 this.Text = "DNTB配置工具";
             }
@@ -1333,7 +1333,7 @@ namespace DNTB控件配置工具
                 {
                     SaveUpload(m_sSaveFileName, fSaveFile.FileName);
                     m_sSaveFileName = fSaveFile.FileName;
-                    m_sEdit = false;
+                    m_bEdit = false;
                     this.Text = "DNTB配置工具";
                 }
             }
@@ -1401,7 +1401,7 @@ namespace DNTB控件配置工具
         /// </summary>
         private void textbox_Changed(object sender, System.EventArgs e)
         {
-            m_sEdit = true;
+            m_bEdit = true;
             SetFormTitle();
         }
 
@@ -1411,13 +1411,13 @@ namespace DNTB控件配置工具
         /// </summary>
         private void radio_Changed(object sender, System.EventArgs e)
         {
-            m_sEdit = true;
+            m_bEdit = true;
             SetFormTitle();
         }
 
         private void combo_Changed(object sender, System.EventArgs e)
         {
-            m_sEdit = true;
+            m_bEdit = true;
             SetFormTitle();
         }
 
@@ -1428,7 +1428,7 @@ namespace DNTB控件配置工具
         /// </summary>
         private void Close_Click(object sender, System.EventArgs e)
         {
-            if (m_sEdit == true)
+            if (m_bEdit == true)
             {
                 if (System.Windows.Forms.MessageBox.Show("文件已经修改，是否要保存！",
                                 "关闭对话框",
@@ -1447,7 +1447,7 @@ namespace DNTB控件配置工具
             }
             UploadPanel.Visible = false;
             m_sSaveFileName = "";
-            m_sEdit = false;
+            m_bEdit = false;
             this.Text = "DNTB配置工具";
         }
 
@@ -1460,7 +1460,7 @@ namespace DNTB控件配置工具
         /// </summary>
         public void SetFormTitle()
         {
-            if (m_sEdit == true && m_sBinder == false)
+            if (m_bEdit == true && m_bBinder == false)
                 this.Text = "DNTB配置工具  *";
         }
 

@@ -81,7 +81,7 @@ namespace DNTB控件配置工具.Tests
         {
             Main main = Reach.Bound(Reach.UploadFile());
             Reach.Field<TextBox>(main, "fileMaxSize").Text = "2048";
-            Assert.True(main.m_sEdit);
+            Assert.True(main.m_bEdit);
             Assert.Equal("DNTB配置工具  *", main.Text);
 
             foreach (char key in "a- ")
@@ -122,7 +122,7 @@ namespace DNTB控件配置工具.Tests
 
             Assert.Equal("4096", Program.ReadValue(file, "maxAllUploadSize"));
             Assert.Equal("false", Program.ReadValue(file, "allowUpload"));
-            Assert.False(main.m_sEdit);
+            Assert.False(main.m_bEdit);
             Assert.Equal("DNTB配置工具", main.Text);
             main.Dispose();
         }

@@ -63,10 +63,10 @@ namespace DNTB控件配置工具.Tests
             main.Show();
             main.m_sSaveFileName = file;
             Field<System.Windows.Forms.Panel>(main, "UploadPanel").Visible = true;
-            main.m_sBinder = true;
+            main.m_bBinder = true;
             main.UpBinder(file);
-            main.m_sBinder = false;
-            main.m_sEdit = false;
+            main.m_bBinder = false;
+            main.m_bEdit = false;
             return main;
         }
     }
