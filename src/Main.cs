@@ -1161,10 +1161,9 @@ namespace DNTB控件配置工具
                 {
                     if (m_sSaveFileName.Trim() != "")
                     {
-                        System.Windows.Forms.SaveFileDialog fSaveFile = this.saveFile;
-                        if (fSaveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK && fSaveFile.FileName.Trim() != "")
+                        if (saveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK && saveFile.FileName.Trim() != "")
                         {
-                            SaveUpload(m_sSaveFileName, fSaveFile.FileName);
+                            SaveUpload(m_sSaveFileName, saveFile.FileName);
                         }
                     }
                 }
@@ -1262,12 +1261,11 @@ namespace DNTB控件配置工具
 
         private void OpenFile_Click(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.OpenFileDialog fOpenFile = this.openFile;
-            if (fOpenFile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (openFile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The file being edited is closed first, with Close_Click's prompt to save it.
                 Close_Click(sender, e);
-                m_sSaveFileName = fOpenFile.FileName;
+                m_sSaveFileName = openFile.FileName;
                 m_sSaveType = "open";
                 // A file missing any expected setting is refused, the panel is hidden, and an
                 // error is shown.
@@ -1328,11 +1326,10 @@ namespace DNTB控件配置工具
             // reads from m_sSaveFileName. The file saved to then becomes the one that Save writes.
             if (m_sSaveFileName.Trim() != "")
             {
-                System.Windows.Forms.SaveFileDialog fSaveFile = this.saveFile;
-                if (fSaveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK && fSaveFile.FileName.Trim() != "")
+                if (saveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK && saveFile.FileName.Trim() != "")
                 {
-                    SaveUpload(m_sSaveFileName, fSaveFile.FileName);
-                    m_sSaveFileName = fSaveFile.FileName;
+                    SaveUpload(m_sSaveFileName, saveFile.FileName);
+                    m_sSaveFileName = saveFile.FileName;
                     m_bEdit = false;
                     this.Text = "DNTB配置工具";
                 }
@@ -1437,10 +1434,9 @@ namespace DNTB控件配置工具
                 {
                     if (m_sSaveFileName.Trim() != "")
                     {
-                        System.Windows.Forms.SaveFileDialog fSaveFile = this.saveFile;
-                        if (fSaveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK && fSaveFile.FileName.Trim() != "")
+                        if (saveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK && saveFile.FileName.Trim() != "")
                         {
-                            SaveUpload(m_sSaveFileName, fSaveFile.FileName);
+                            SaveUpload(m_sSaveFileName, saveFile.FileName);
                         }
                     }
                 }
